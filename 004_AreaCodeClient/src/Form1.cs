@@ -42,6 +42,10 @@ namespace AreaCodeClient {
 	    System.Windows.Forms.Application.Run(new Form1());
 	  }
 
+		private void button1_Click(object sender, System.EventArgs e) {
+			acs.BeginCheckForSplit(textBox1.Text, new AsyncCallback(CheckNumberCallback), acs);
+		}
+
 
     public static void CheckNumberCallback( IAsyncResult ar )
     {

@@ -10,7 +10,7 @@ namespace AreaCodeClient.localhost {
     /// Client proxy for the SOAP service. The binding name and namespace must match the service's
     /// WSDL, or requests will not match its operations.
     /// </summary>
-    [System.Web.Services.WebServiceBindingAttribute(Name="AreaCodeService2Soap", Namespace="http://areacode.example/webservices")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="AreaCodeService2Soap", Namespace="http://areacodes.example/webservices")]
     public class AreaCodeService2 : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -20,7 +20,7 @@ namespace AreaCodeClient.localhost {
             this.Url = "http://localhost/AreaCodeService2/AreaCodeService2.asmx";
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://areacode.example/webservices/CheckForSplit", RequestNamespace="http://areacode.example/webservices", ResponseNamespace="http://areacode.example/webservices", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://areacodes.example/webservices/CheckForSplit", RequestNamespace="http://areacodes.example/webservices", ResponseNamespace="http://areacodes.example/webservices", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         public string CheckForSplit(string strPhoneNumber) {
             // Invoke returns the reply's values in an array, and element 0 is the method's return
@@ -49,7 +49,7 @@ namespace AreaCodeClient.localhost {
         /// CheckForSplit1 with its own action and element names.
         /// </summary>
         [System.Web.Services.WebMethodAttribute(MessageName="CheckForSplit1")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://areacode.example/webservices/CheckForSplit2", RequestElementName="CheckForSplit2", RequestNamespace="http://areacode.example/webservices", ResponseElementName="CheckForSplit2Response", ResponseNamespace="http://areacode.example/webservices", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://areacodes.example/webservices/CheckForSplit2", RequestElementName="CheckForSplit2", RequestNamespace="http://areacodes.example/webservices", ResponseElementName="CheckForSplit2Response", ResponseNamespace="http://areacodes.example/webservices", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [return: System.Xml.Serialization.XmlElementAttribute("CheckForSplit2Result", IsNullable=false)]
         public int CheckForSplit(int iAreaCode, int iExchange) {
