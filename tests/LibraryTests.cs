@@ -9,7 +9,7 @@ public class LibraryTests
     [Fact]
     public void ConsoleProgramPrintsTheNewNumber()
     {
-        var start = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AreaCodeTest.exe"))
+        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AreaCodeTest.exe") + "\"")
         {
             RedirectStandardOutput = true,
             UseShellExecute = false
