@@ -1,4 +1,3 @@
-using System;
 using System.Web.Services.Protocols;
 using AreaCodeClient.localhost;
 using Xunit;
